@@ -120,9 +120,13 @@ namespace BELMEFEN
         {
             // Takes the first Win32_OperatingSystem row; with no row the platform becomes
             // "Unknown". This queries WMI, so each constructor call pays that cost.
-            var name = (from x in new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem").Get().OfType<ManagementObject>()
-                        select x.GetPropertyValue("Caption")).FirstOrDefault();
-            m_strPlatform = (name != null ? name.ToString() : "Unknown");
+            using (var searcher = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem"))
+            using (var results = searcher.Get())
+            {
+                var name = (from x in results.OfType<ManagementObject>()
+                            select x.GetPropertyValue("Caption")).FirstOrDefault();
+                m_strPlatform = (name != null ? name.ToString() : "Unknown");
+            }
             return m_strPlatform;
         }
 

@@ -2,6 +2,7 @@
 // answers a WQL query for Win32_OperatingSystem with one row whose Caption is this machine's OS
 // name, and any other class with no row.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -24,7 +25,26 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectCollection : IEnumerable, IDisposable
+    {
+        private readonly ManagementObject[] m_rows;
+
+        internal ManagementObjectCollection(params ManagementObject[] rows)
+        {
+            m_rows = rows;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return m_rows.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string m_className;
         private readonly string[] m_properties;
@@ -39,18 +59,22 @@ namespace System.Management
             m_className = match.Groups[2].Value;
         }
 
-        public IEnumerable<ManagementObject> Get()
+        public ManagementObjectCollection Get()
         {
             if (!m_className.Equals("Win32_OperatingSystem", StringComparison.OrdinalIgnoreCase))
             {
-                return new ManagementObject[0];
+                return new ManagementObjectCollection();
             }
             var row = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             if (m_properties.Contains("*") || m_properties.Contains("Caption", StringComparer.OrdinalIgnoreCase))
             {
                 row["Caption"] = OSName();
             }
-            return new[] { new ManagementObject(row) };
+            return new ManagementObjectCollection(new ManagementObject(row));
+        }
+
+        public void Dispose()
+        {
         }
 
         /// <summary>
