@@ -1,9 +1,6 @@
 namespace BELMEFEN
 {
 
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum DllMethodType : byte
     {
         SetPowerSaveTime = 0,
@@ -29,9 +26,6 @@ namespace BELMEFEN
         SetTonerResetCmd = 20,
         SetDrumResetCmd = 21
     }
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum EnumABCModels : int
     {
         _abc,
@@ -85,9 +79,6 @@ namespace BELMEFEN
         WPA2_PSK_AES = 3,
         MixedModePSK = 4
     }
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum EnumIDCardModeType : byte
     {
         A4_Center = 0,
@@ -96,9 +87,6 @@ namespace BELMEFEN
         A5_Center = 3
     }
 
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum EnumIPType : byte
     {
         AutoIP = 0,
@@ -108,9 +96,6 @@ namespace BELMEFEN
         Manual = 4
     }
 
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum EnumMachineJob : byte
     {
         UnknowJob = 0,
@@ -139,21 +124,15 @@ namespace BELMEFEN
     }
 
     /// <summary>
-    /// Enumeration type.
+    /// Values are indexes, not page counts: (int)_4up is 2.
     /// </summary>
     public enum EnumNin1 : byte
     {
-        /// <summary>
-        /// Values are indexes, not page counts: (int)_4up is 2.
-        /// </summary>
         _1up = 0,
         _2up = 1,
         _4up = 2,
         _9up = 3
     }
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum EnumPaperSizeInput : byte
     {
         _A4 = 0,
@@ -163,14 +142,11 @@ namespace BELMEFEN
         _Executive = 4
     }
     /// <summary>
-    /// Enumeration type.
+    /// A4 is 1 here but 0 in EnumPaperSizeInput and EnumPaperSizeScan, so map sizes by name
+    /// rather than casting between these types.
     /// </summary>
     public enum EnumPaperSizeOutput : byte
     {
-        /// <summary>
-        /// A4 is 1 here but 0 in EnumPaperSizeInput and EnumPaperSizeScan, so map sizes by name
-        /// rather than casting between these types.
-        /// </summary>
         _Letter = 0,
         _A4 = 1,
         _A5 = 2,
@@ -223,9 +199,6 @@ namespace BELMEFEN
         Quality = 0,
         Speed = 16
     };
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum EnumStatus : byte
     {
         Ready = 0,
@@ -343,9 +316,6 @@ namespace BELMEFEN
         FileSave_FileOccupied = 2
     }
 
-    /// <summary>
-    /// Enumeration type.
-    /// </summary>
     public enum StatusDisplayType : int
     {
         Ready = 0,
