@@ -135,14 +135,13 @@ namespace BELMEFEN
             // The payload is hand-built, not serialized: keys are unquoted and field values are
             // pasted in without escaping. InkLevel, the totals, IsJob and DocSize are emitted bare
             // and must stay numeric strings, while IsColor and IsDuplex are quoted.
-            string strParam = "biz_content={SN:\"" + m_strSN + "\",Mobile:\"" + m_strMobile + "\",DeviceCode:\"" + m_strDeviceCode +
+            return "biz_content={SN:\"" + m_strSN + "\",Mobile:\"" + m_strMobile + "\",DeviceCode:\"" + m_strDeviceCode +
                 "\",DeviceBrand:\"" + m_strDeviceBrand + "\",DeviceModel:\"" + m_strDeviceModel + "\",Platform:\"" + m_strPlatform +
                 "\",Version:\"" + m_strVersion + "\",PrinterModel:\"" + m_strPrinterModel + "\",TonerSN:\"" + m_strTonerSN +
                 "\",InkLevel:" + m_strInkLevel + ",TotalPrint:" + m_strTotalPrint + ",TotalCopy:" + m_strTotalCopy + ",TotalScan:" + m_strTotalScan
                 + ",TotalDuplexPrint:" + m_strTotalDuplexPrint + ",TotalDuplexCopy:" + m_strTotalDuplexCopy + ",IsJob:" + m_strIsJob +
                 ",JobTime:\"" + m_strJobTime + "\",IsColor:\"" + m_strIsColor + "\",IsDuplex:\"" + m_strIsDuplex + "\",DocType:\"" + m_strDocType +
                 "\",DocSize:" + m_strDocSize + "}";
-            return strParam;
         }
 
         public void SetPrintDocType(string filepath)
