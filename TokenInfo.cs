@@ -32,7 +32,7 @@ namespace BELMEFEN
                 // On any exception the method returns an empty string.
                 strParam = string.Format("apikey={0}&sign={1}&timeStamp={2}", m_strApiKey, m_strSign, m_timestamp);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -73,7 +73,7 @@ namespace BELMEFEN
                 // returns a bare query string.
                 strParam = string.Format("?appid={0}&id={1}&sn={2}&timeStamp={3}&sign={4}", m_strApiKey, m_strID, m_strSN, m_timestamp, m_strSign);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
